@@ -1,0 +1,39 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DR5000
+{
+	public static class Utils
+	{
+		/// <summary>
+		/// Puts the form where it was saved under the name, if it was.
+		/// </summary>
+		public static void RestorePosition(string name, Form form)
+		{
+			string saved = Program.DR5000Key.GetValue(name) as string;
+
+			if (saved != null)
+			{
+				string[] xy = saved.Split(',');
+
+				form.StartPosition = FormStartPosition.Manual;
+				form.Location      = new Point(int.Parse(xy[0]), int.Parse(xy[1]));
+			}
+		}
+
+		public static void SavePosition(string name, Form form)
+		{
+			Program.DR5000Key.SetValue(name, form.Location.X + "," + form.Location.Y);
+		}
+
+		/// <summary>
+		/// Opens a PDF that ships beside the program with the system's viewer.
+		/// </summary>
+		public static void ShowPDF(string file)
+		{
+			System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
+		}
+	}
+}
