@@ -43,15 +43,23 @@ namespace ModuleStub
 		}
 
 		/// <summary>
-		/// Listens on 127.0.0.1 at the port and serves one connection after another; returns the
-		/// port (a free one for 0).
+		/// Listens on 127.0.0.1 at the port and serves each connection; the newest one gets the
+		/// short reports. Returns the port (a free one for 0).
 		/// </summary>
 		public int Start(int port)
 		{
 			var listener = new TcpListener(IPAddress.Loopback, port);
 
 			listener.Start();
-			new Thread(() => { while (true) Serve(listener.AcceptTcpClient()); }) { IsBackground = true }.Start();
+			new Thread(() =>
+			{
+				while (true)
+				{
+					var connection = listener.AcceptTcpClient();
+
+					new Thread(() => Serve(connection)) { IsBackground = true }.Start();
+				}
+			}) { IsBackground = true }.Start();
 
 			return ((IPEndPoint) listener.LocalEndpoint).Port;
 		}
@@ -120,7 +128,7 @@ namespace ModuleStub
 			}
 		}
 
-		void Send(string line)
+		public void Send(string line)
 		{
 			lock (sending)
 				if (client != null)
