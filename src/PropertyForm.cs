@@ -49,15 +49,26 @@ namespace DR5000
 		protected override void OnLoad(EventArgs e)
 		{
 			base.OnLoad(e);
-			TrackChanges(Controls);
+			Prepare(Controls);
 		}
 
-		void TrackChanges(Control.ControlCollection controls)
+		/// <summary>
+		/// Bound controls get the form's binding context and their handles now: Mono binds the
+		/// controls of a tab page that isn't shown only so. Then a change of a control tagged
+		/// "Update" marks the form dirty.
+		/// </summary>
+		void Prepare(Control.ControlCollection controls)
 		{
 			EventHandler changed = (sender, e) => IsDirty = true;
 
 			foreach (Control c in controls)
 			{
+				if (c.DataBindings.Count > 0)
+				{
+					c.BindingContext = BindingContext;
+					c.Handle.ToString();
+				}
+
 				if ("Update".Equals(c.Tag))
 				{
 					if (c is NumericUpDown)
@@ -68,7 +79,7 @@ namespace DR5000
 						((ComboBox) c).SelectedIndexChanged += changed;
 				}
 
-				TrackChanges(c.Controls);
+				Prepare(c.Controls);
 			}
 		}
 
