@@ -182,6 +182,10 @@ namespace DR5000
 				form.LoadFromDR5000();
 
 			Delay(500);
+
+			// The dialogs now show what the device holds.
+			foreach (var form in PropertyForms())
+				form.IsDirty = false;
 		}
 
 		/// <summary>
@@ -190,7 +194,10 @@ namespace DR5000
 		public void SaveToDR5000()
 		{
 			foreach (var form in PropertyForms())
+			{
 				form.SaveToDR5000();
+				form.IsDirty = false;
+			}
 		}
 
 		/// <summary>

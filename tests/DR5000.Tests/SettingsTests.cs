@@ -127,6 +127,10 @@ namespace DR5000.Tests
 			Assert.Equal("33", Module.Config["RC"]["MO"]);
 			Assert.Equal(2, CommandStation.Instance.lnet.RailComReport);
 			Assert.Equal(33, Get<NumericUpDown>(dialog, "ModuleNumber").Value);
+			int sent = ConfigLines.Length;
+			Get<Button>(dialog, "Apply_Button").PerformClick();
+			CommandStation.Delay(200);
+			Assert.Equal(sent, ConfigLines.Length);
 
 			Click(Get<HoverLabel>(Main, "switchLabel"));
 			Assert.True(Until(() => Main.ReverseLed_Panel.On));
