@@ -397,12 +397,12 @@ namespace DR5000
 
 		private void hoverLabel16_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://www.lorlatra.example");
+			Utils.Open("http://www.lorlatra.example");
 		}
 
 		private void hoverLabel15_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start("https://www.lorlatra.example/en/dr5013-digireverse-ultimate-reverse-loop-module.html");
+			Utils.Open("https://www.lorlatra.example/en/dr5013-digireverse-ultimate-reverse-loop-module.html");
 		}
 
 		protected override void OnClosing(CancelEventArgs e)

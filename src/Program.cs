@@ -36,7 +36,7 @@ namespace DR5000
 			var neutral  = (NeutralResourcesLanguageAttribute) Attribute.GetCustomAttribute(assembly, typeof(NeutralResourcesLanguageAttribute));
 
 			return culture.Name == neutral.CultureName ||
-				   File.Exists(Path.Combine(Path.GetDirectoryName(assembly.Location), culture.Name, assembly.GetName().Name + ".resources.dll"));
+				   File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, culture.Name, assembly.GetName().Name + ".resources.dll"));
 		}
 	}
 }

@@ -33,7 +33,19 @@ namespace DR5000
 		/// </summary>
 		public static void ShowPDF(string file)
 		{
-			System.Diagnostics.Process.Start(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
+			Open(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, file));
+		}
+
+		/// <summary>
+		/// Opens a file or a web address with the system's program for it. Mono's shell execute
+		/// opens neither on Linux: there xdg-open does.
+		/// </summary>
+		public static void Open(string target)
+		{
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+				System.Diagnostics.Process.Start("xdg-open", "\"" + target + "\"");
+			else
+				System.Diagnostics.Process.Start(target);
 		}
 	}
 }

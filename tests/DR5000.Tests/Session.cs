@@ -31,6 +31,7 @@ namespace DR5000.Tests
 				Program.DR5000Key.DeleteValue(name);
 
 			Program.DR5000Key.SetValue("LoggingVisible", "False");
+			CommandStation.Instance = null;
 		}
 
 		/// <summary>
