@@ -33,9 +33,9 @@ namespace ModuleStub
 			{ "RL", Pairs("ST 500 SD 125 SM 2 SR 2000 AR 1") },
 		};
 
-		readonly TextWriter output;
-		readonly object     sending = new object();
-		TextWriter          client;
+		readonly TextWriter       output;
+		readonly object           sending = new object();
+		readonly List<TextWriter> clients = new List<TextWriter>();
 
 		public Module(TextWriter output)
 		{
@@ -43,8 +43,8 @@ namespace ModuleStub
 		}
 
 		/// <summary>
-		/// Listens on 127.0.0.1 at the port and serves each connection; the newest one gets the
-		/// short reports. Returns the port (a free one for 0).
+		/// Listens on 127.0.0.1 at the port and serves each connection; the newest open one gets
+		/// the short reports. Returns the port (a free one for 0).
 		/// </summary>
 		public int Start(int port)
 		{
@@ -78,39 +78,45 @@ namespace ModuleStub
 			{
 				var stream = connection.GetStream();
 				var reader = new StreamReader(stream);
+				var client = new StreamWriter(stream) { AutoFlush = true, NewLine = "\n" };
 
 				lock (sending)
-					client = new StreamWriter(stream) { AutoFlush = true, NewLine = "\n" };
+					clients.Add(client);
 
 				try
 				{
 					for (string line; (line = reader.ReadLine()) != null; )
 					{
 						output.WriteLine("<- " + line);
-						Answer(line.TrimEnd('\r'));
+						Answer(line.TrimEnd('\r'), client);
 					}
 				}
 				catch (IOException)
 				{
 				}
+				finally
+				{
+					lock (sending)
+						clients.Remove(client);
+				}
 			}
 		}
 
-		void Answer(string line)
+		void Answer(string line, TextWriter client)
 		{
 			if (line == "DR.U:O")
 			{
 				Power = true;
-				Send("DR.P:1");
+				Send("DR.P:1", client);
 			}
 			else if (line == "DR.Q:V")
-				Send("DR.V:" + SerialNumber + ":" + Firmware);
+				Send("DR.V:" + SerialNumber + ":" + Firmware, client);
 			else if (line == "DR.Q:P")
-				Send("DR.P:" + (Power ? 1 : 0));
+				Send("DR.P:" + (Power ? 1 : 0), client);
 			else if (line.StartsWith("DR.Q:C:"))
 			{
 				foreach (var keys in ConfigLines.Where(keys => keys[0] == line.Substring(7)))
-					Send("DR.C:" + keys[0] + string.Concat(keys.Skip(1).Select(key => " " + key + " " + Config[keys[0]][key])));
+					Send("DR.C:" + keys[0] + string.Concat(keys.Skip(1).Select(key => " " + key + " " + Config[keys[0]][key])), client);
 			}
 			else if (line.StartsWith("DR.C:"))
 			{
@@ -124,17 +130,33 @@ namespace ModuleStub
 				if (line.Length > 9)
 					Polarity = int.Parse(line.Substring(9));
 
-				Send("DR.RL:PO:" + Polarity);
+				Send("DR.RL:PO:" + Polarity, client);
 			}
 		}
 
+		/// <summary>
+		/// Sends the line to the newest connection that is still open.
+		/// </summary>
 		public void Send(string line)
+		{
+			lock (sending)
+				Send(line, clients.LastOrDefault());
+		}
+
+		// A connection that has gone takes no line, and ends nothing else.
+		void Send(string line, TextWriter client)
 		{
 			lock (sending)
 				if (client != null)
 				{
 					output.WriteLine("-> " + line);
-					client.WriteLine(line);
+					try
+					{
+						client.WriteLine(line);
+					}
+					catch (Exception e) when (e is IOException || e is ObjectDisposedException)
+					{
+					}
 				}
 		}
 
