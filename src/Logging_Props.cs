@@ -16,6 +16,8 @@ namespace DR5000
 		public Logging_Props()
 		{
 			LogList.Dock            = DockStyle.Fill;
+			// Bound at once, the list box holds each new line before the handler below scrolls to it
+			LogList.BindingContext  = new BindingContext();
 			LogList.DataSource      = lines;
 			lines.ListChanged      += (sender, e) => LogList.TopIndex = lines.Count - 1;
 			this.ClientSize         = new System.Drawing.Size(480, 240);

@@ -60,8 +60,12 @@ namespace DR5000.Tests
 			box.Checked = true;
 			Assert.True(dialog.log.Visible);
 			Assert.Equal("True", Program.DR5000Key.GetValue("LoggingVisible"));
+			var list = Get<ListBox>(dialog.log, "LogList");
+			for (int n = 0; n < 30; n++)
+				CommandStation.Instance.Log("line " + n);
 			CommandStation.Instance.Log("newest");
-			Assert.Equal("newest", Get<ListBox>(dialog.log, "LogList").Items.Cast<string>().Last());
+			Assert.Equal("newest", list.Items.Cast<string>().Last());
+			Assert.True(list.ClientRectangle.Contains(list.GetItemRectangle(list.Items.Count - 1)));
 
 			dialog.log.Close();
 			Assert.False(dialog.log.Visible || dialog.log.IsDisposed);

@@ -49,7 +49,6 @@ namespace DR5000.Tests
 		public void Apply_SendsTheChangedSettingsOnly()
 		{
 			StartModule();
-			CommandStation.Instance.lnet.RailComReport = 1;
 			Open();
 			CommandStation.Instance.lnet.RailComReport = 1;
 			var dialog = OpenModuleDialog();
