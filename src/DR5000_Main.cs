@@ -94,9 +94,8 @@ namespace DR5000
 				{
 					// With a prompt the dialog's choice wins. Otherwise the given filename is
 					// used, falling back to the dialog's last name.
-					var saveFile = System.IO.File.Create(prompt ? SaveFileDialog.FileName : filename != null ? filename : SaveFileDialog.FileName);
-					new System.Xml.Serialization.XmlSerializer(typeof(CommandStation)).Serialize(saveFile, CommandStation.Instance);
-					saveFile.Close();
+					using (var saveFile = System.IO.File.Create(prompt ? SaveFileDialog.FileName : filename != null ? filename : SaveFileDialog.FileName))
+						new System.Xml.Serialization.XmlSerializer(typeof(CommandStation)).Serialize(saveFile, CommandStation.Instance);
 					// Synchronize file to load
 					OpenFileDialog.FileName = SaveFileDialog.FileName;
 
@@ -104,8 +103,7 @@ namespace DR5000
 				}
 				catch (Exception e)
 				{
-					// Export shows the full exception text. Import returns false without any
-					// message.
+					// Export and import show the full exception text.
 					MessageBox.Show(e.ToString());
 				}
 
@@ -117,18 +115,18 @@ namespace DR5000
 			if (!prompt || (OpenFileDialog.ShowDialog(this) == DialogResult.OK))
 				try
 				{
-					var openFile = System.IO.File.OpenRead(prompt ? OpenFileDialog.FileName : filename != null ? filename : OpenFileDialog.FileName);
-					// Replaces the shared instance. A file that doesn't deserialize, or a failing
-					// push to the device, ends in the catch and returns false.
-					CommandStation.Instance = new System.Xml.Serialization.XmlSerializer(typeof(CommandStation)).Deserialize(openFile) as CommandStation; 
-					openFile.Close();
+					// The shared instance takes the file's settings. A file that doesn't deserialize,
+					// or a failing push to the device, ends in the catch, shows why and returns false.
+					using (var openFile = System.IO.File.OpenRead(prompt ? OpenFileDialog.FileName : filename != null ? filename : OpenFileDialog.FileName))
+						CommandStation.Instance = new System.Xml.Serialization.XmlSerializer(typeof(CommandStation)).Deserialize(openFile) as CommandStation; 
 					// Push the configured data to the DR5000
 					CommandStation.Instance.SaveToDR5000();
 
 					return true;
 				}
-				catch (Exception)
+				catch (Exception e)
 				{
+					MessageBox.Show(e.ToString());
 				}
 
 			return false;

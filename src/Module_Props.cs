@@ -79,7 +79,10 @@ namespace DR5000 {
             // This is set by hand after the binding is added so the combo shows the current value.
             // ShortReport must be 0 to 3 to match the four items, or the assignment throws.
             reportShort.SelectedIndex = CommandStation.Instance.rl.ShortReport;
-            RetryDelay.Enabled = AutoRetry.Checked;
+            // A box that starts unchecked fires no change, so its fields are synced here.
+            RetryDelayms.Enabled = RetryDelay.Enabled = AutoRetry.Checked;
+            ReportQoS_CheckedChanged(this, System.EventArgs.Empty);
+            ReportSpeed_CheckedChanged(this, System.EventArgs.Empty);
         }
 
         /// <summary>

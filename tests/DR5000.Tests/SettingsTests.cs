@@ -137,7 +137,12 @@ namespace DR5000.Tests
 			Assert.Contains("<ModuleNumber>33</ModuleNumber>", File.ReadAllText(file));
 
 			File.WriteAllText(file, "<NotSettings/>");
+			bool shown = false;
+			var closer = new Timer { Interval = 100, Enabled = true };
+			closer.Tick += (sender, e) => Application.OpenForms.Cast<Form>().Where(form => form.GetType().Name == "MessageBoxForm").ToList().ForEach(box => { shown = true; box.Close(); });
 			Assert.False(Main.ImportSettings(false, file));
+			closer.Dispose();
+			Assert.True(shown);
 			Assert.Equal(33, CommandStation.Instance.rc.ModuleNumber);
 		}
 	}
