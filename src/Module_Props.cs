@@ -80,7 +80,7 @@ namespace DR5000 {
             // ShortReport must be 0 to 3 to match the four items, or the assignment throws.
             reportShort.SelectedIndex = CommandStation.Instance.rl.ShortReport;
             // A box that starts unchecked fires no change, so its fields are synced here.
-            RetryDelayms.Enabled = RetryDelay.Enabled = AutoRetry.Checked;
+            AutoRetry_CheckedChanged(this, System.EventArgs.Empty);
             ReportQoS_CheckedChanged(this, System.EventArgs.Empty);
             ReportSpeed_CheckedChanged(this, System.EventArgs.Empty);
         }
